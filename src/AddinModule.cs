@@ -29,6 +29,8 @@ namespace ExcelSMS2015
             if (!string.IsNullOrEmpty(ExcelSMS2015.Properties.Settings.Default.AuthenticationKey))
             {
                 tabLogin.Caption = "Logout (" + Properties.Settings.Default.UserName + ")";
+                btnLogin.Caption = "Logout (" + Properties.Settings.Default.UserName + ")";
+                mnuLogin.Caption = "Logout (" + Properties.Settings.Default.UserName + ")";
                 tabLogin.SuperTip = Properties.Settings.Default.UserName;
 
                 GlobalInfo.AuthenticationKey = Properties.Settings.Default.AuthenticationKey;

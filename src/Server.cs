@@ -48,7 +48,7 @@ namespace ExcelSMS2015
         public static string ValidateDomain(string domain)
         {
             domain = HttpUtility.UrlEncode(domain);
-            string queryString = "https://control.smsgateway.example/api/validateDoamin.php?domain=" + domain;
+            string queryString = Properties.Settings.Default.ValidateDomainUrl + "api/validateDoamin.php?domain=" + domain;
             return URLCall(queryString);
         }
 
