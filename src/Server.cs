@@ -89,6 +89,8 @@ namespace ExcelSMS2015
                 // two reads decodes wrongly.
                 while ((length = webStream.Read(readBuffer, 0, readBuffer.Length)) != 0)
                     response.Append(Encoding.UTF8.GetString(readBuffer, 0, length));
+                // An open response holds one of the few connections allowed to a host.
+                webResponse.Close();
             }
             catch (Exception)
             { response = new StringBuilder("No internet connection."); }
@@ -119,6 +121,7 @@ namespace ExcelSMS2015
                 }
                 HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
                 retval = new StreamReader(resp.GetResponseStream()).ReadToEnd();
+                resp.Close();
             }
             catch (SystemException exc)
             {

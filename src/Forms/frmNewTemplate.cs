@@ -28,7 +28,8 @@ namespace ExcelSMS2015.Forms
         {
             // Closing by the title bar or Escape counts as Cancel, so strTemplate keeps the value
             // it was constructed with.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // Mono reports a close by DialogResult as UserClosing too, so OK is kept.
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
                 this.DialogResult = DialogResult.Cancel;
         }
 

@@ -61,7 +61,8 @@ namespace ExcelHost
             grid.RowHeadersWidth = 60;
             grid.ContextMenuStrip = cellMenu;
             grid.CellValueChanged += (s, e) => ((Excel.Range)app.ActiveSheet.Cells[e.RowIndex + 1, e.ColumnIndex + 1]).Value = grid[e.ColumnIndex, e.RowIndex].Value;
-            grid.SelectionChanged += (s, e) => SelectCells();
+            // A right-click opens the cell menu on the selection as it stands.
+            grid.SelectionChanged += (s, e) => { if (MouseButtons != MouseButtons.Right) SelectCells(); };
             grid.ColumnHeaderMouseClick += (s, e) =>
             {
                 grid.ClearSelection();
