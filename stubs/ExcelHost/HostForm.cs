@@ -26,7 +26,7 @@ namespace ExcelHost
             module.Connect(app, version);
             List<ADXComponent> components = module.GetContainer().Components.OfType<ADXComponent>().ToList();
 
-            ToolStrip ribbon = new ToolStrip();
+            ToolStrip ribbon = new ToolStrip { Visible = version >= 14 };
             if (version >= 14)
                 foreach (ADXRibbonTab tab in components.OfType<ADXRibbonTab>())
                 {
