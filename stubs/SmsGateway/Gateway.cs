@@ -61,10 +61,13 @@ namespace SmsGateway
 
         public void Stop() { listener.Close(); }
 
+        /// <summary>The account a key was made for at login, or null.</summary>
+        Account ByKey(string key) { return accounts.FirstOrDefault(a => a.Key != null && a.Key == key); }
+
         string Answer(HttpListenerRequest request)
         {
             var query = request.QueryString;
-            Account account = accounts.FirstOrDefault(a => a.Key != null && a.Key == query["authkey"]);
+            Account account = ByKey(query["authkey"]);
             switch (request.Url.AbsolutePath)
             {
                 case "/api/validateDoamin.php":
@@ -100,7 +103,7 @@ namespace SmsGateway
                 text = new string(Enumerable.Range(0, text.Length / 4).Select(i => (char)Convert.ToInt32(text.Substring(i * 4, 4), 16)).ToArray());
             List<string> numbers = sms.SelectNodes("ADDRESS").Cast<XmlElement>().Select(a => a.GetAttribute("TO")).ToList();
 
-            Account account = accounts.FirstOrDefault(a => a.Key != null && a.Key == key);
+            Account account = ByKey(key);
             if (account == null) return "Invalid authentication key.";
             if (!account.Credits.ContainsKey(route)) return "Invalid route.";
             if (numbers.Count == 0) return "No mobile numbers.";
