@@ -85,10 +85,12 @@ namespace ExcelSMS2015
                 }
                 byte[] readBuffer = new byte[bufferSize];
                 response = new StringBuilder(bufferSize);
-                // Each chunk is decoded on its own, so a multi-byte UTF-8 character split across
-                // two reads decodes wrongly.
+                // One decoder across the reads keeps a multi-byte UTF-8 character that is split
+                // between two reads whole.
+                Decoder decoder = Encoding.UTF8.GetDecoder();
+                char[] chars = new char[Encoding.UTF8.GetMaxCharCount(bufferSize)];
                 while ((length = webStream.Read(readBuffer, 0, readBuffer.Length)) != 0)
-                    response.Append(Encoding.UTF8.GetString(readBuffer, 0, length));
+                    response.Append(chars, 0, decoder.GetChars(readBuffer, 0, length, chars, 0));
                 // An open response holds one of the few connections allowed to a host.
                 webResponse.Close();
             }
@@ -108,6 +110,7 @@ namespace ExcelSMS2015
                 }
                 string url = GlobalInfo.DomainName + "api/postsms.php";
                 HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(url);
+                req.Proxy = ProxyInfo.GetProxy();
                 // ASCII encoding turns any non-ASCII character in the body into '?', so the
                 // payload must already be ASCII or percent-encoded.
                 byte[] bytes = System.Text.Encoding.ASCII.GetBytes(xml);

@@ -201,9 +201,12 @@ namespace ExcelSMS2015.Tests
                 Type(f, "txtNumbers", "+1 (555) 010-2030\r\n\r\n98765 43210");
                 Type(f, "txtMessage", "Hello <all> & \"you\"");
                 Press(f, "btnSend");
-            }), Message(), On("frmCompose", f => f.Close()));
-            Assert.Equal(new[] { "Message sent to 2 numbers." }, messages);
-            Assert.Equal("SMS to 15550102030, 9876543210 on Promotional: Hello <all> & \"you\"", printed.ToString().Trim());
+            }), Message(), On("frmCompose", f => Press(f, "btnSend")), Message(),
+                On("frmCompose", f => Press(f, "btnSend")), Message(), On("frmCompose", f => f.Close()));
+            // Three posts in a row: each must give back its connection, as only two are allowed.
+            Assert.Equal(Enumerable.Repeat("Message sent to 2 numbers.", 3), messages);
+            Assert.Equal(Enumerable.Repeat("SMS to 15550102030, 9876543210 on Promotional: Hello <all> & \"you\"", 3),
+                printed.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
             Assert.Contains("Sending SMS...", status);
             Assert.Equal("off", status.Last());
         });
