@@ -140,7 +140,7 @@ namespace ExcelSMS2015
             this.mnuWebApp.Style = AddinExpress.MSO.ADXMsoButtonStyle.adxMsoButtonIconAndCaption;
             this.mnuWebApp.TooltipText = "Web Application";
             this.mnuWebApp.UpdateCounter = 43;
-            this.mnuWebApp.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.mnuHome_Click);
+            this.mnuWebApp.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.mnuWebApp_Click);
             //
             // mnuLogin
             //
@@ -152,7 +152,7 @@ namespace ExcelSMS2015
             this.mnuLogin.Style = AddinExpress.MSO.ADXMsoButtonStyle.adxMsoButtonIconAndCaption;
             this.mnuLogin.TooltipText = "Login";
             this.mnuLogin.UpdateCounter = 41;
-            this.mnuLogin.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.mnuSettings_Click);
+            this.mnuLogin.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.mnuLogin_Click);
             //
             // adxCommandBar1
             //
@@ -201,7 +201,7 @@ namespace ExcelSMS2015
             this.btnWebApp.Style = AddinExpress.MSO.ADXMsoButtonStyle.adxMsoButtonIconAndCaption;
             this.btnWebApp.TooltipText = "Web Application";
             this.btnWebApp.UpdateCounter = 48;
-            this.btnWebApp.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.btnSupport_Click);
+            this.btnWebApp.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.btnWebApp_Click);
             //
             // btnLogin
             //
@@ -214,7 +214,7 @@ namespace ExcelSMS2015
             this.btnLogin.Style = AddinExpress.MSO.ADXMsoButtonStyle.adxMsoButtonIconAndCaption;
             this.btnLogin.TooltipText = "Login";
             this.btnLogin.UpdateCounter = 43;
-            this.btnLogin.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.btnSettings_Click);
+            this.btnLogin.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.btnLogin_Click);
             //
             // adxRibbonTab1
             //
@@ -348,7 +348,7 @@ namespace ExcelSMS2015
             //
             this.AddinName = "ExcelSMS2015";
             this.SupportedApps = AddinExpress.MSO.ADXOfficeHostApp.ohaExcel;
-            this.AddinInitialize += new AddinExpress.MSO.ADXEvents_EventHandler(this.AddinModule_AddinInitialize_1);
+            this.AddinInitialize += new AddinExpress.MSO.ADXEvents_EventHandler(this.AddinModule_AddinInitialize);
         }
 
         #endregion

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AddinExpress.MSO;
-using Microsoft.Win32;
 
 namespace ExcelSMS2015
 {
@@ -16,7 +15,7 @@ namespace ExcelSMS2015
         /// non-empty. In that case the saved values are copied into GlobalInfo, so forms opened
         /// later see the user as logged in without a new login.
         /// </summary>
-        private void AddinModule_AddinInitialize_1(object sender, EventArgs e)
+        private void AddinModule_AddinInitialize(object sender, EventArgs e)
         {
             // Excel 2010 and later (major version 14+) show the ribbon context menu instead.
             // Turning this off there keeps a second "Send SMS" item out of the cell menu.
@@ -100,14 +99,12 @@ namespace ExcelSMS2015
                 {
                     if (Login() == DialogResult.OK)
                     {
-                        fCompose = null;
                         fCompose = new Forms.frmCompose(range);
                         fCompose.ShowDialog();
                     }
                 }
                 else
                 {
-                    fCompose = null;
                     fCompose = new Forms.frmCompose(range);
                     fCompose.ShowDialog();
                 }
@@ -251,12 +248,12 @@ namespace ExcelSMS2015
             Balance();
         }
 
-        private void btnSupport_Click(object sender)
+        private void btnWebApp_Click(object sender)
         {
             WebApplicaton();
         }
 
-        private void btnSettings_Click(object sender)
+        private void btnLogin_Click(object sender)
         {
             // Each login/logout handler decides which way to go by the caption of its own control.
             // The captions therefore act as the session flag and must keep the "Logout (" prefix
@@ -307,12 +304,12 @@ namespace ExcelSMS2015
 
         }
 
-        private void mnuHome_Click(object sender)
+        private void mnuWebApp_Click(object sender)
         {
             WebApplicaton();
         }
 
-        private void mnuSettings_Click(object sender)
+        private void mnuLogin_Click(object sender)
         {
             if (mnuLogin.Caption.StartsWith("Logout"))
             {
