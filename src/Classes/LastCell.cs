@@ -17,10 +17,10 @@ namespace ExcelSMS2015.Classes
             {
                 Excel.Range usedRange = sheet.UsedRange;
                 Excel.Range lastCell = usedRange.SpecialCells(Excel.XlCellType.xlCellTypeLastCell);
-                int firstUsedRow = lastCell.Row;
-                int firstUsedColumn = lastCell.Column;
-                int lastRow = firstUsedRow + 1;
-                int lastColumn = firstUsedColumn + 1;
+                int lastCellRow = lastCell.Row;
+                int lastCellColumn = lastCell.Column;
+                int firstUsedRow = lastCellRow + 1;
+                int firstUsedColumn = lastCellColumn + 1;
                 int rows = usedRange.Rows.Count;
                 int columns = usedRange.Columns.Count;
                 // Row and column are relative to the used range, but comparisons use
@@ -36,25 +36,25 @@ namespace ExcelSMS2015.Classes
                                 lastUsedRow = currentCell.Row;
                             if (currentCell.Column > lastUsedColumn)
                                 lastUsedColumn = currentCell.Column;
-                            if (currentCell.Row < lastRow)
-                                lastRow = currentCell.Row;
-                            if (currentCell.Column < lastColumn)
-                                lastColumn = currentCell.Column;
+                            if (currentCell.Row < firstUsedRow)
+                                firstUsedRow = currentCell.Row;
+                            if (currentCell.Column < firstUsedColumn)
+                                firstUsedColumn = currentCell.Column;
                         }
                         // Each cell is a COM object; releasing it per iteration keeps Excel from
                         // holding thousands of references.
-                        MRCO(currentCell);
+                        ReleaseComObject(currentCell);
                     }
                 }
-                MRCO(lastCell);
-                MRCO(usedRange);
+                ReleaseComObject(lastCell);
+                ReleaseComObject(usedRange);
             }
             catch (Exception)
             { }
             return lastUsedRow;
         }
 
-        public static void MRCO(object obj)
+        public static void ReleaseComObject(object obj)
         {
             if (obj == null) return;
             try
@@ -62,11 +62,6 @@ namespace ExcelSMS2015.Classes
                 Marshal.ReleaseComObject(obj);
             }
             catch { }
-            finally
-            {
-                // Clears only the local parameter; the caller's reference is untouched.
-                obj = null;
-            }
         }
     }
 }
