@@ -26,10 +26,9 @@ namespace ExcelSMS2015
              }
              theReader.Close();
 
-             DataTable dt = new DataTable();
              // Only the first table is returned. XML that yields no tables throws on this index.
              // Copy detaches the table from the data set.
-             dt = theDataSet.Tables[0].Copy();
+             DataTable dt = theDataSet.Tables[0].Copy();
              
                 return dt;
 
