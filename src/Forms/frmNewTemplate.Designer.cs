@@ -40,7 +40,7 @@ namespace ExcelSMS2015.Forms
             this.txtMessage.Name = "txtMessage";
             this.txtMessage.Size = new System.Drawing.Size(475, 58);
             this.txtMessage.TabIndex = 1;
-            this.txtMessage.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txtMessage.TextChanged += new System.EventHandler(this.txtMessage_TextChanged);
             // 
             // lblChar
             // 

@@ -51,7 +51,7 @@ namespace ExcelSMS2015.Forms
             lblChar.Text = (160 - CharTyped) + " characters available.";
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtMessage_TextChanged(object sender, EventArgs e)
         {
             this.CharsAvailable();
         }
