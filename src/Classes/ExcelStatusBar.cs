@@ -1,5 +1,4 @@
 using System;
-using ExcelSMS2015;
 
 namespace ExcelSMS2015.Classes
 {
