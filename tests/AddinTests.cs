@@ -128,7 +128,7 @@ namespace ExcelSMS2015.Tests
 
         string[] Captions() { return new[] { "tabLogin", "btnLogin", "mnuLogin" }.Select(n => Control(n).Caption).ToArray(); }
 
-        // ---- one test a job ----
+        // ---- each command, as the user runs it from the host ----
 
         [Fact]
         public void StartRestoresTheSavedSessionOnAllThreeLoginControls()
@@ -247,7 +247,7 @@ namespace ExcelSMS2015.Tests
             Assert.Equal(new[] { message }, ((StringCollection)settings["Templates"]).Cast<string>());
         });
 
-        // ---- the rules and error paths the jobs rest on ----
+        // ---- the rules and error paths those commands rest on ----
 
         [Fact]
         public void LoginWithAnEmptyFieldOrAWrongPasswordSaysSoAndStaysOpen() => Ui(() =>
